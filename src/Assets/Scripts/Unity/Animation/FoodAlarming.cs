@@ -1,0 +1,70 @@
+using UnityEngine;
+
+public class FoodAlarming : MonoBehaviour
+{
+    public IncomingWaterFood IncomingWaterFood;
+    public Sleep Sleep;
+    public bool isOnce;
+    private float mSpeed;
+    private int mTimer;
+
+    public float newX = -0.7163f;
+    public float newY = 2.24f;
+    public float newZ = -6.83f;
+
+    private bool goUp;
+    private bool goDown;
+
+    void Update()
+    {
+        if (Sleep.isSleeping)
+        {
+            isOnce = true;
+            goUp = false;
+            goDown = false;
+            this.transform.localPosition = new Vector3(-0.7163f, 2.24f, -6.83f);
+        }
+        if (!Sleep.isSleeping)
+        {
+            this.transform.localPosition = new Vector3(newX, newY, newZ);
+            if (IncomingWaterFood.mDurationFood > 14)
+            {
+                isOnce = true;
+                goUp = false;
+                goDown = false;
+                this.transform.localPosition = new Vector3(-0.7163f, 2.24f, -6.83f);
+            }
+            if (IncomingWaterFood.mDurationFood < 15)
+            {
+                if (isOnce)
+                {
+                    mTimer++;
+                }
+                if (mTimer > 10 && isOnce)
+                {
+                    goUp = true;
+                    isOnce = false;
+                    mTimer = 0;
+                }
+                if (goDown)
+                {
+                    newY -= 0.004f;
+                }
+                if (goUp)
+                {
+                    newY += 0.004f;
+                }
+                if (newY > 2.26f)
+                {
+                    goDown = true;
+                    goUp = false;
+                }
+                if (newY < 2.22f)
+                {
+                    goDown = false;
+                    goUp = true;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class LevelUpformTwo : MonoBehaviour {
+
+	void Update () {
+
+        TextMesh tm = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
+        tm.text = "" + PlayerPrefs.GetInt("CowLevel");
+
+        if (PlayerPrefs.GetInt("CowLevel") < 10)
+        {
+            transform.localPosition = new Vector3(0.3f, 0.03409f, -0.03045f);
+        }
+        if (PlayerPrefs.GetInt("CowLevel") > 9 && PlayerPrefs.GetInt("CowLevel") < 100)
+        {
+            transform.localPosition = new Vector3(0.32f, 0.03409f, -0.03045f);
+        }
+        if (PlayerPrefs.GetInt("CowLevel") == 100)
+        {
+            transform.localPosition = new Vector3(0.3374f, 0.03409f, -0.03045f);
+        }
+    }
+}

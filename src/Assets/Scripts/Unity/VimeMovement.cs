@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class VimeMovement : MonoBehaviour {
+
+    public GameObject VimeMove;
+    public VimeCheckPoint VimeCheckPoint;
+
+    private float newY;
+
+    void Update()
+    {
+        if (Input.touchCount > 0 && VimeCheckPoint.canMove && VimeCheckPoint.isMoveble)
+        {
+            Vector3 touchesPosition = Input.GetTouch(0).deltaPosition;
+            transform.Translate( -touchesPosition.x * 0.005f, -touchesPosition.y * 0.005f, 0);
+        }
+    }
+}

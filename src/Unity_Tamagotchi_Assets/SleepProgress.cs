@@ -1,0 +1,18 @@
+using UnityEngine;
+
+//  피곤함
+public class SleepP : MonoBehaviour {
+
+
+    public SleepProgress SleepProgress;
+
+    void Update()
+    {
+        TextMesh Text = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
+        Text.text = SleepProgress.ShadowProgress + "%";
+
+        this.GetComponent<Renderer>().material.color = new Color(1, 1, 1, SleepProgress.mTransperance);
+
+
+    }
+}

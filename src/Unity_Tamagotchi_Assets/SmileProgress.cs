@@ -1,0 +1,20 @@
+using UnityEngine;
+
+// 즐거움
+public class SmileP : MonoBehaviour {
+
+
+
+    public FunProgress FunProgress; 
+    
+
+    void Update()
+    {
+        TextMesh Text = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
+        Text.text = FunProgress.ShadowProgress + "%";
+
+        this.GetComponent<Renderer>().material.color = new Color(1, 1, 1, FunProgress.mTransperance);
+
+
+    }
+}
