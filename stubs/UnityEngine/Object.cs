@@ -29,9 +29,11 @@ namespace UnityEngine
 
         public void SetActive(bool value) { activeSelf = value; }
 
-        public T AddComponent<T>() where T : Component, new()
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+        public Component AddComponent(Type type)
         {
-            T component = new T();
+            Component component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             components.Add(component);
             return component;

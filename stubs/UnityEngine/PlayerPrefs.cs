@@ -35,12 +35,16 @@ namespace UnityEngine
 
         public static void Save()
         {
-            if (path == null) return;
+            if (path != null) File.WriteAllLines(path, Lines());
+        }
+
+        public static List<string> Lines()
+        {
             List<string> lines = new List<string>();
             foreach (KeyValuePair<string, int> pair in ints) lines.Add("int " + pair.Key + " " + pair.Value);
             foreach (KeyValuePair<string, string> pair in strings) lines.Add("string " + pair.Key + " " + pair.Value);
             lines.Sort(System.StringComparer.Ordinal);
-            File.WriteAllLines(path, lines);
+            return lines;
         }
     }
 

@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using UnityEngine;
+
+// The engine's part: loads the prefs, builds the farm, reads commands, runs frames and prints what
+// the player would see and hear.
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        string prefs = "playerprefs.txt";
+        for (int i = 0; i + 1 < args.Length; i += 2)
+        {
+            if (args[i] == "--prefs") prefs = args[i + 1];
+            if (args[i] == "--seed") UnityEngine.Random.InitState(int.Parse(args[i + 1]));
+            if (args[i] == "--screen")
+            {
+                string[] size = args[i + 1].Split('x');
+                Screen.width = int.Parse(size[0]);
+                Screen.height = int.Parse(size[1]);
+            }
+        }
+        Start(prefs);
+        string line;
+        while (!Application.isQuit && (line = Console.ReadLine()) != null)
+        {
+            if (line.Trim() == "quit") break;
+            Run(line);
+        }
+        return 0;
+    }
+
+    public static void Start(string prefs)
+    {
+        PlayerPrefs.Load(prefs);
+        Application.isQuit = false;
+        Engine.RegisterLevel(0, Farm.Build);
+        Engine.LoadLevel(0);
+    }
+
+    public static void Frames(int count)
+    {
+        for (int i = 0; i < count && !Application.isQuit; i++) Engine.Frame();
+    }
+
+    public static void Run(string line)
+    {
+        string[] w = line.Trim().Split(' ');
+        switch (w[0])
+        {
+            case "tap":
+            case "hold":
+            case "drag":
+                GameObject o = w.Length > 1 ? Touchable(w[1]) : null;
+                if (o == null) { Console.WriteLine("nothing to touch named " + (w.Length > 1 ? w[1] : "")); return; }
+                Input.Press(o.transform.position);
+                Frames(1);
+                if (w[0] == "hold") Frames(int.Parse(w[2]));
+                if (w[0] == "drag")
+                    for (int i = 0; i < int.Parse(w[4]); i++)
+                    {
+                        Input.MoveTouch(new Vector2(float.Parse(w[2]), float.Parse(w[3])));
+                        Frames(1);
+                    }
+                Input.Release();
+                Frames(1);
+                break;
+            case "key":
+                Input.PressKey(KeyCode.Escape);
+                Frames(1);
+                break;
+            case "wait":
+                Frames(int.Parse(w[1]));
+                break;
+            case "type":
+                if (TouchScreenKeyboard.current == null) { Console.WriteLine("no keyboard is open"); return; }
+                TouchScreenKeyboard.current.text = line.Trim().Substring(5);
+                TouchScreenKeyboard.current.done = true;
+                Frames(1);
+                break;
+            case "pause":
+            case "resume":
+                Engine.Pause(w[0] == "pause");
+                Frames(1);
+                break;
+            case "look":
+                foreach (GameObject v in Engine.objects.Where(g => g.activeSelf && (w.Length > 1 ? g.name == w[1] : Visible(g))))
+                    Console.WriteLine(Describe(v));
+                break;
+            case "prefs":
+                foreach (string p in PlayerPrefs.Lines()) Console.WriteLine(p);
+                break;
+            default:
+                Console.WriteLine("unknown command: " + line);
+                break;
+        }
+    }
+
+    static GameObject Touchable(string name)
+    {
+        return Engine.objects.Find(o => o.activeSelf && o.name == name && o.components.OfType<Collider>().Any(c => c.enabled));
+    }
+
+    static bool Visible(GameObject o)
+    {
+        return o.components.OfType<Renderer>().Any(r => r.enabled);
+    }
+
+    static string Describe(GameObject o)
+    {
+        Renderer r = o.GetComponent<Renderer>();
+        TextMesh t = o.GetComponent<TextMesh>();
+        string s = o.name + " at " + o.transform.position;
+        if (t != null) s += " text \"" + t.text + "\"";
+        if (r != null && r.material.mainTexture != null) s += " texture " + r.material.mainTexture.name;
+        if (r != null) s += " alpha " + r.material.color.a.ToString("0.##") + (r.enabled ? "" : " hidden");
+        return s;
+    }
+}

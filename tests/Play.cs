@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+// Plays the game as the example does: a new prefs file, the farm built as the example builds it,
+// commands typed as a player would; collects what the stand-in prints.
+public static class Play
+{
+    public static readonly List<string> said = new List<string>();
+
+    public static string NewGame()
+    {
+        string prefs = Path.GetTempFileName();
+        File.Delete(prefs);
+        Start(prefs);
+        return prefs;
+    }
+
+    public static void Start(string prefs)
+    {
+        said.Clear();
+        Engine.Print = said.Add;
+        Program.Start(prefs);
+    }
+
+    public static void Do(params string[] commands)
+    {
+        foreach (string command in commands) Program.Run(command);
+    }
+
+    public static GameObject Get(string name) { return GameObject.Find(name); }
+
+    public static string Text(string name) { return Get(name).GetComponent<TextMesh>().text; }
+}
