@@ -51,9 +51,9 @@ public static class Farm
         Add("DaySound", Au);
 
         Add("Shop", 0f, 0f, -0.5f, new Vector3(2.4f, 0.8f, 0.01f), R, B, typeof(Shop), typeof(FadeInOutForms));
-        Add("WaterShop", -0.0643f, 0.1807f, -0.6136f, 0.06f, R, S, typeof(ShopWaterAlarming));
-        Add("FoodShop", 0.0154f, 0.1817f, -0.6136f, 0.06f, R, S, typeof(ShopFoodAlarming));
-        Add("MilkShop", 0.097f, 0.1834f, -0.6136f, 0.06f, R, S, typeof(ShopMilkAlarming));
+        Add("WaterShop", -0.0643f, 0.1807f, -0.6136f, 0.06f, R, S).AddComponent<ShopWaterAlarming>().isOnce = true;
+        Add("FoodShop", 0.0154f, 0.1817f, -0.6136f, 0.06f, R, S).AddComponent<ShopFoodAlarming>().isOnce = true;
+        Add("MilkShop", 0.097f, 0.1834f, -0.6136f, 0.06f, R, S).AddComponent<ShopMilkAlarming>().isOnce = true;
         Add("PotionPlusAllValues", -0.3f, 0f, -0.61f, 0.06f, R, S, typeof(FadeInOutForms));
         Add("PotionMinusAllValues", -0.2f, 0f, -0.61f, 0.06f, R, S, typeof(FadeInOutForms));
         Add("ChickenShop", -0.1f, 0f, -0.61f, 0.06f, R, S, typeof(FadeInOutForms));

@@ -11,6 +11,7 @@ namespace UnityEngine
         static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
         static readonly Dictionary<string, string> strings = new Dictionary<string, string>();
         static string path;
+        static bool changed;
 
         // One line a key: "int KEY VALUE" or "string KEY VALUE".
         public static void Load(string file)
@@ -29,13 +30,22 @@ namespace UnityEngine
         }
 
         public static int GetInt(string key) { int value; return ints.TryGetValue(key, out value) ? value : 0; }
-        public static void SetInt(string key, int value) { ints[key] = value; }
+        public static void SetInt(string key, int value)
+        {
+            changed |= GetInt(key) != value || !ints.ContainsKey(key);
+            ints[key] = value;
+        }
         public static string GetString(string key) { string value; return strings.TryGetValue(key, out value) ? value : ""; }
-        public static void SetString(string key, string value) { strings[key] = value; }
+        public static void SetString(string key, string value)
+        {
+            changed |= GetString(key) != value || !strings.ContainsKey(key);
+            strings[key] = value;
+        }
 
         public static void Save()
         {
-            if (path != null) File.WriteAllLines(path, Lines());
+            if (path != null && changed) File.WriteAllLines(path, Lines());
+            changed = false;
         }
 
         public static List<string> Lines()
