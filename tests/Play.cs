@@ -32,3 +32,19 @@ public static class Play
 
     public static string Text(string name) { return Get(name).GetComponent<TextMesh>().text; }
 }
+
+public static class Watch
+{
+    // The clips that the object plays over the next frames, each named once, in the order they began.
+    public static List<string> Clips(string name, int frames)
+    {
+        List<string> clips = new List<string>();
+        for (int i = 0; i < frames; i++)
+        {
+            Play.Do("wait 1");
+            foreach (string clip in Play.Get(name).GetComponent<Animation>().Playing())
+                if (!clips.Contains(clip)) clips.Add(clip);
+        }
+        return clips;
+    }
+}

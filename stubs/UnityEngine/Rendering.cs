@@ -75,6 +75,13 @@ namespace UnityEngine
 
         public bool IsPlaying(string name) { return this[name].playing; }
 
+        public List<string> Playing()
+        {
+            List<string> names = new List<string>();
+            foreach (KeyValuePair<string, AnimationState> pair in states) if (pair.Value.playing) names.Add(pair.Key);
+            return names;
+        }
+
         public void Play(string name)
         {
             AnimationState state = this[name];

@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+public class FeedingTests
+{
+    static void AssertInOrder(List<string> seen, params string[] clips)
+    {
+        int at = -1;
+        foreach (string clip in clips)
+        {
+            Assert.True(seen.IndexOf(clip) > at, clip + " not after the one before in " + string.Join(",", seen));
+            at = seen.IndexOf(clip);
+        }
+    }
+
+    [Fact]
+    public void FeedingFillsFoodFromTheStock()
+    {
+        Play.NewGame();
+        Play.Do("tap Eat");
+        List<string> clips = Watch.Clips("Cow", 600);
+        AssertInOrder(clips, "CowEatDrinkSetPose", "cowEat", "CowEatDrinkDeSetPose");
+        Assert.Contains("sound: EatSound", Play.said);
+        Assert.Equal("100%", Play.Text("FoodText"));
+        Assert.Equal("0", Play.Text("FoodCount"));
+        Assert.Equal(-5.7f, Play.Get("FeederMan").transform.position.x, 1);
+        Assert.Equal(-3.6f, Play.Get("FoodBox").transform.position.x, 1);
+        Assert.True(PlayerPrefs.GetInt("LevelXP") >= 12);
+        Assert.True(PlayerPrefs.GetInt("MilkProgressBar") >= 12 * 5 + 20);
+    }
+
+    [Fact]
+    public void WateringFillsWaterFromTheStock()
+    {
+        Play.NewGame();
+        Play.Do("tap Drink");
+        List<string> clips = Watch.Clips("Cow", 600);
+        AssertInOrder(clips, "CowEatDrinkSetPose", "cowDrink", "CowEatDrinkDeSetPose");
+        Assert.Contains("sound: DrinkSound", Play.said);
+        Assert.Equal("100%", Play.Text("WaterText"));
+        Assert.Equal("0", Play.Text("WaterCount"));
+        Assert.Equal("40%", Play.Text("FoodText"));
+        Assert.True(PlayerPrefs.GetInt("LevelXP") >= 12);
+    }
+
+    [Fact]
+    public void FeedingIsRefusedWhenFullBusyOrOutOfStock()
+    {
+        Play.NewGame();
+        Play.Do("tap Eat", "wait 30", "tap Drink", "wait 600");
+        Assert.Equal("40%", Play.Text("WaterText"));
+        Assert.Equal("1", Play.Text("WaterCount"));
+
+        Play.Do("tap Eat", "wait 30");
+        Assert.Equal(-5.7f, Play.Get("FeederMan").transform.position.x, 1);
+
+        Play.Do("tap ShopIcon", "wait 30", "tap PotionMinusAllValues", "tap ShopX", "wait 30", "tap Eat", "wait 100");
+        Assert.Equal("0%", Play.Text("FoodText"));
+        Assert.Equal(-5.7f, Play.Get("FeederMan").transform.position.x, 1);
+    }
+}
