@@ -111,10 +111,14 @@ public static class Program
         Renderer r = o.GetComponent<Renderer>();
         TextMesh t = o.GetComponent<TextMesh>();
         Animation a = o.GetComponent<Animation>();
+        Light l = o.GetComponent<Light>();
+        AudioSource au = o.GetComponent<AudioSource>();
         string s = o.name + " at " + o.transform.position;
         if (t != null) s += " text \"" + t.text + "\"";
         if (r != null && r.material.mainTexture != null) s += " texture " + r.material.mainTexture.name;
         if (r != null) s += " alpha " + r.material.color.a.ToString("0.##") + (r.enabled ? "" : " hidden");
+        if (l != null) s += " light " + l.intensity.ToString("0.##");
+        if (au != null) s += " sound " + (au.enabled ? "on" : "off") + " volume " + au.volume.ToString("0.##");
         if (a != null && a.isPlaying) s += " playing " + string.Join(",", a.Playing());
         return s;
     }

@@ -84,14 +84,7 @@ public class NeedsTests
         string prefs = Play.NewGame();
         Play.Do("tap ShopIcon", "wait 30", "tap WaterShop", "tap ShopX", "wait 30", "tap NameBaloon", "type Bella", "key escape");
         int coins = PlayerPrefs.GetInt("Coins");
-        DateTime before = DateTime.Now.AddMinutes(-5).AddSeconds(-10);
-        PlayerPrefs.SetInt("AfterMin", before.Minute);
-        PlayerPrefs.SetInt("AfterHour", before.Hour);
-        PlayerPrefs.SetInt("AfterDay", before.Day);
-        PlayerPrefs.SetInt("AfterMonth", before.Month);
-        PlayerPrefs.SetInt("AfterYear", before.Year);
-        PlayerPrefs.SetInt("AfterSec", before.Second);
-        PlayerPrefs.Save();
+        Play.AwayFor(new TimeSpan(0, 5, 10));
 
         Play.Start(prefs);
         Play.Do("wait 2");

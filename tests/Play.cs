@@ -28,6 +28,19 @@ public static class Play
         foreach (string command in commands) Program.Run(command);
     }
 
+    // Moves the time saved on leaving back, as if the player had been away so long.
+    public static void AwayFor(System.TimeSpan away)
+    {
+        System.DateTime before = System.DateTime.Now - away;
+        PlayerPrefs.SetInt("AfterSec", before.Second);
+        PlayerPrefs.SetInt("AfterMin", before.Minute);
+        PlayerPrefs.SetInt("AfterHour", before.Hour);
+        PlayerPrefs.SetInt("AfterDay", before.Day);
+        PlayerPrefs.SetInt("AfterMonth", before.Month);
+        PlayerPrefs.SetInt("AfterYear", before.Year);
+        PlayerPrefs.Save();
+    }
+
     public static GameObject Get(string name) { return GameObject.Find(name); }
 
     public static string Text(string name) { return Get(name).GetComponent<TextMesh>().text; }
