@@ -100,7 +100,7 @@ public static class Farm
         Add("BackGround", 0f, 0f, 5f, 1f, R, typeof(BackGround));
         Add("Butterfly", Skin);
         Add("Clouds", R, typeof(Clouds));
-        Add("Land", -2f, -2.8f, -2f, new Vector3(12f, 0.4f, 1f), B).GetComponent<BoxCollider>().isTrigger = true;
+        Add("Land", -2f, -2.8f, -2f, new Vector3(40f, 0.4f, 1f), B).GetComponent<BoxCollider>().isTrigger = true;
         Add("Chicken", 3f, -1.5f, -2f, 0.3f, Skin, B, A, Au, typeof(Chicklen)).transform.rotation = Quaternion.Euler(0f, -90f, 0f);
         Add("HeadWraps", typeof(HeadWraps));
 

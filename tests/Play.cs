@@ -16,10 +16,20 @@ public static class Play
         return prefs;
     }
 
+    // A game on a prefs file that holds these lines ("int KEY VALUE").
+    public static string StartWith(params string[] lines)
+    {
+        string prefs = Path.GetTempFileName();
+        File.WriteAllLines(prefs, lines);
+        Start(prefs);
+        return prefs;
+    }
+
     public static void Start(string prefs)
     {
         said.Clear();
         Engine.Print = said.Add;
+        UnityEngine.Random.InitState(7);
         Program.Start(prefs);
     }
 
