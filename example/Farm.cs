@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using static Scene;
 
@@ -22,7 +23,6 @@ public static class Farm
         { "FunProgress.mBar", "FunBar" }, { "FunProgress.mProgressBar", "FunProgressBar" },
         { "SleepProgress.mBar", "SleepBar" }, { "SleepProgress.mProgressBar", "SleepProgressBar" },
         { "LevelProgress.mBar", "LevelBar" }, { "MilkProgress.mProgressBar", "MilkProgressBar" },
-        { "isBuyed.Chicken", "BuyedChicken" }, { "isBuyed.Pig", "BuyedPig" }, { "isBuyed.Horse", "BuyedHorse" },
     };
 
     public static void Build()
@@ -76,6 +76,11 @@ public static class Farm
         Add("isRequers", R, typeof(isRequers));
         Add("LevelText", R, T);
         Add("Buyed", typeof(isBuyed));
+        foreach (FieldInfo owned in typeof(isBuyed).GetFields())
+        {
+            names["isBuyed." + owned.Name] = "Buyed" + owned.Name;
+            Hide(Add("Buyed" + owned.Name, R));
+        }
 
         GameObject man = Add("FeederMan", -5.8f, -1f, -5f, 1f, R, Au, typeof(IncomingWaterFood));
         man.transform.rotation = Quaternion.Euler(0f, 90f, 0f);

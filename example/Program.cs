@@ -84,7 +84,7 @@ public static class Program
                 Frames(1);
                 break;
             case "look":
-                foreach (GameObject v in Engine.objects.Where(g => g.activeSelf && (w.Length > 1 ? g.name == w[1] : Visible(g))))
+                foreach (GameObject v in Engine.objects.Where(g => w.Length > 1 ? g.name == w[1] : g.activeSelf && Visible(g)))
                     Console.WriteLine(Describe(v));
                 break;
             case "prefs":
@@ -113,7 +113,7 @@ public static class Program
         Animation a = o.GetComponent<Animation>();
         Light l = o.GetComponent<Light>();
         AudioSource au = o.GetComponent<AudioSource>();
-        string s = o.name + " at " + o.transform.position;
+        string s = o.name + " at " + o.transform.position + (o.activeSelf ? "" : " inactive");
         if (t != null) s += " text \"" + t.text + "\"";
         if (r != null && r.material.mainTexture != null) s += " texture " + r.material.mainTexture.name;
         if (r != null) s += " alpha " + r.material.color.a.ToString("0.##") + (r.enabled ? "" : " hidden");
