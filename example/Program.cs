@@ -35,6 +35,7 @@ public static class Program
         PlayerPrefs.Load(prefs);
         Application.isQuit = false;
         Engine.RegisterLevel(0, Farm.Build);
+        Engine.RegisterLevel(1, Walk.Build);
         Engine.LoadLevel(0);
     }
 

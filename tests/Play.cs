@@ -30,6 +30,7 @@ public static class Play
         said.Clear();
         Engine.Print = said.Add;
         UnityEngine.Random.InitState(7);
+        Screen.height = 1280;
         Program.Start(prefs);
     }
 
