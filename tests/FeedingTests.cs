@@ -14,34 +14,32 @@ public class FeedingTests
         }
     }
 
+    // Taps the button on a new cow and follows the meal to its end.
+    static void AssertMealFills(string button, string clip, string sound, string percent, string stock)
+    {
+        Play.NewGame();
+        Play.Do("tap " + button);
+        AssertInOrder(Watch.Clips("Cow", 600), "CowEatDrinkSetPose", clip, "CowEatDrinkDeSetPose");
+        Assert.Contains("sound: " + sound, Play.said);
+        Assert.Equal("100%", Play.Text(percent));
+        Assert.Equal("0", Play.Text(stock));
+        Assert.True(PlayerPrefs.GetInt("LevelXP") >= 12);
+    }
+
     [Fact]
     public void FeedingFillsFoodFromTheStock()
     {
-        Play.NewGame();
-        Play.Do("tap Eat");
-        List<string> clips = Watch.Clips("Cow", 600);
-        AssertInOrder(clips, "CowEatDrinkSetPose", "cowEat", "CowEatDrinkDeSetPose");
-        Assert.Contains("sound: EatSound", Play.said);
-        Assert.Equal("100%", Play.Text("FoodText"));
-        Assert.Equal("0", Play.Text("FoodCount"));
+        AssertMealFills("Eat", "cowEat", "EatSound", "FoodText", "FoodCount");
         Assert.Equal(-5.7f, Play.Get("FeederMan").transform.position.x, 1);
         Assert.Equal(-3.6f, Play.Get("FoodBox").transform.position.x, 1);
-        Assert.True(PlayerPrefs.GetInt("LevelXP") >= 12);
         Assert.True(PlayerPrefs.GetInt("MilkProgressBar") >= 12 * 5 + 20);
     }
 
     [Fact]
     public void WateringFillsWaterFromTheStock()
     {
-        Play.NewGame();
-        Play.Do("tap Drink");
-        List<string> clips = Watch.Clips("Cow", 600);
-        AssertInOrder(clips, "CowEatDrinkSetPose", "cowDrink", "CowEatDrinkDeSetPose");
-        Assert.Contains("sound: DrinkSound", Play.said);
-        Assert.Equal("100%", Play.Text("WaterText"));
-        Assert.Equal("0", Play.Text("WaterCount"));
+        AssertMealFills("Drink", "cowDrink", "DrinkSound", "WaterText", "WaterCount");
         Assert.Equal("40%", Play.Text("FoodText"));
-        Assert.True(PlayerPrefs.GetInt("LevelXP") >= 12);
     }
 
     [Fact]
