@@ -16,7 +16,8 @@ public static class Farm
         { "Shop.PotionDown", "PotionMinusAllValues" }, { "Shop.ChickenTrigger", "ChickenShop" },
         { "Shop.PigTrigger", "Pig" }, { "Shop.HorseTrigger", "Horse" }, { "Shop.DefoutSkin", "CowSkinLevel10" },
         { "Shop.Page1", "1PAGE" }, { "Shop.Page2", "2PAGE" }, { "ScrollFX.Page1", "1PAGE" }, { "ScrollFX.Page2", "2PAGE" },
-        { "ResursesCount.Water", "WaterCount" }, { "ResursesCount.Food", "FoodCount" }, { "ResursesCount.Milk", "MilkCount" },
+        { "ResursesCount.Water", "ShopDrinkCountText" }, { "ResursesCount.Food", "ShopFoodCountText" },
+        { "ResursesCount.Milk", "ShopMilkCountText" },
         { "CowAnims.milkBucket", "MilkBucket" }, { "Milk.mMilkBucket", "MilkBucket" }, { "Milk.mChicken", "Chicken" },
         { "EatProgress.mBar", "FoodBar" }, { "EatProgress.mProgressBar", "FoodProgressBar" },
         { "DrinkProgress.mBar", "WaterBar" }, { "DrinkProgress.mProgressBar", "WaterProgressBar" },
@@ -68,8 +69,8 @@ public static class Farm
         Add("ShopPages", -0.042f, 0f, -0.6f, 1f, typeof(ScrollFX));
         foreach (string count in new[] { "ShopMilkCount", "ShopFoodCount", "ShopDrinkCount" })
         {
-            Add(count, R);
-            Add(count + "Text", R);
+            Hide(Add(count, R));
+            Hide(Add(count + "Text", R, T));
         }
 
         Add("Resurses", Au, typeof(ResursesCount), typeof(UseSkin));
@@ -139,17 +140,14 @@ public static class Farm
         Add("FunShadow", R, T, typeof(SmileP));
         Add("SleepText", R, T, typeof(SleepProgress));
         Add("SleepShadow", R, T, typeof(SleepP));
-        Add("Drink", -0.8467f, 2.24f, -6.83f, 0.1f, R, B, typeof(WaterAlarming));
-        Add("Eat", -0.7163f, 2.24f, -6.83f, 0.1f, R, B, typeof(FoodAlarming));
-        Add("Smile", -0.5882f, 2.24f, -6.83f, 0.1f, R, B, typeof(FunAlarming));
-        Add("Sleep", -0.4604f, 2.24f, -6.83f, 0.1f, R, B, typeof(SleepAlarming));
+        Add("Drink", -0.8467f, 2.24f, -6.83f, 0.1f, R, B).AddComponent<WaterAlarming>().isOnce = true;
+        Add("Eat", -0.7163f, 2.24f, -6.83f, 0.1f, R, B).AddComponent<FoodAlarming>().isOnce = true;
+        Add("Smile", -0.5882f, 2.24f, -6.83f, 0.1f, R, B).AddComponent<FunAlarming>().isOnce = true;
+        Add("Sleep", -0.4604f, 2.24f, -6.83f, 0.1f, R, B).AddComponent<SleepAlarming>().isOnce = true;
         Add("ShopIcon", -0.97895f, 2.24f, -6.83f, 0.1f, R, B, typeof(ShopAlarming));
         Add("AlarmIcon", 1.6f, 2.24f, -6.83f, 0.1f, R, typeof(Alarming));
 
         Add("CoinCount", R, T, typeof(CoinDisplayer));
-        Add("WaterCount", R, T);
-        Add("FoodCount", R, T);
-        Add("MilkCount", R, T);
         Add("NameBaloon", 0.3f, 2.9f, -6.83f, 0.1f, R, T, B, typeof(SetCowName));
         Add("CowNameText", R, T, typeof(CowName));
         Add("isClicked", R, typeof(isClicked));

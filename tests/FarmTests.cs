@@ -17,9 +17,9 @@ public class FarmTests
         Assert.Equal("50%", Play.Text("SleepText"));
         Assert.Equal("XP: 0%", Play.Text("LevelXPprogress"));
         Assert.Equal("0%", Play.Text("MilkText"));
-        Assert.Equal("1", Play.Text("WaterCount"));
-        Assert.Equal("1", Play.Text("FoodCount"));
-        Assert.Equal("0", Play.Text("MilkCount"));
+        Assert.Equal("1", Play.Text("ShopDrinkCountText"));
+        Assert.Equal("1", Play.Text("ShopFoodCountText"));
+        Assert.Equal("0", Play.Text("ShopMilkCountText"));
         Assert.Equal("" + PlayerPrefs.GetInt("Coins"), Play.Text("CoinCount"));
         Assert.Contains("ad: banner shown", Play.said);
         Assert.Contains("ad: interstitial shown", Play.said);

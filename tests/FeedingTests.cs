@@ -29,7 +29,7 @@ public class FeedingTests
     [Fact]
     public void FeedingFillsFoodFromTheStock()
     {
-        AssertMealFills("Eat", "cowEat", "EatSound", "FoodText", "FoodCount");
+        AssertMealFills("Eat", "cowEat", "EatSound", "FoodText", "ShopFoodCountText");
         Assert.Equal(-5.7f, Play.Get("FeederMan").transform.position.x, 1);
         Assert.Equal(-3.6f, Play.Get("FoodBox").transform.position.x, 1);
         Assert.True(PlayerPrefs.GetInt("MilkProgressBar") >= 12 * 5 + 20);
@@ -38,7 +38,7 @@ public class FeedingTests
     [Fact]
     public void WateringFillsWaterFromTheStock()
     {
-        AssertMealFills("Drink", "cowDrink", "DrinkSound", "WaterText", "WaterCount");
+        AssertMealFills("Drink", "cowDrink", "DrinkSound", "WaterText", "ShopDrinkCountText");
         Assert.Equal("40%", Play.Text("FoodText"));
     }
 
@@ -48,7 +48,7 @@ public class FeedingTests
         Play.NewGame();
         Play.Do("tap Eat", "wait 30", "tap Drink", "wait 600");
         Assert.Equal("40%", Play.Text("WaterText"));
-        Assert.Equal("1", Play.Text("WaterCount"));
+        Assert.Equal("1", Play.Text("ShopDrinkCountText"));
 
         Play.Do("tap Eat", "wait 30");
         Assert.Equal(-5.7f, Play.Get("FeederMan").transform.position.x, 1);

@@ -27,9 +27,9 @@ public class MilkAndLevelTests
             Assert.Equal(i, MilkSounds());
             Assert.Equal(80 - 5 * i, PlayerPrefs.GetInt("MilkProgressBar"));
         }
-        Assert.Equal("0", Play.Text("MilkCount"));
+        Assert.Equal("0", Play.Text("ShopMilkCountText"));
         Play.Do("tap Vime", "wait 100");
-        Assert.Equal("1", Play.Text("MilkCount"));
+        Assert.Equal("1", Play.Text("ShopMilkCountText"));
         Assert.Equal(0, PlayerPrefs.GetInt("CowDuene"));
         Assert.Equal(-7.83f, Play.Get("Cow").transform.position.z, 1);
         Assert.Equal(0f, Play.Get(MainPrefs.COW_SHADOW).transform.position.y, 1);

@@ -92,9 +92,12 @@ public class NeedsTests
         Assert.Equal("30%", Play.Text("WaterText"));
         Assert.Equal("10%", Play.Text("FunText"));
         Assert.Equal("35%", Play.Text("SleepText"));
-        Assert.Equal("2", Play.Text("WaterCount"));
+        Assert.Equal("2", Play.Text("ShopDrinkCountText"));
         Assert.Equal("" + coins, Play.Text("CoinCount"));
         Assert.Equal("Bella", Play.Text("CowNameText"));
         Assert.Equal("1", Play.Text("LevelNumber"));
+        Play.Do("wait 60");
+        AssertBobs("Smile", 2.22f, 2.26f);
+        Assert.Equal(2.24f, Play.Get("Eat").transform.position.y);
     }
 }

@@ -14,18 +14,23 @@ public class ShopTests
     public void TheShopOpensAndCloses()
     {
         Play.NewGame();
-        Play.Do("wait 5", "tap ShopIcon", "wait 20");
-        Assert.True(Shown("Shop") && Shown("WaterShop") && Shown("ShopX"));
+        Play.Do("wait 5");
+        Assert.False(Shown("ShopDrinkCountText") || Shown("ShopMilkCountText"));
+        Play.Do("tap ShopIcon", "wait 20");
+        Assert.True(Shown("Shop") && Shown("WaterShop") && Shown("ShopX") && Shown("ShopDrinkCountText"));
+        Assert.Equal("0", Play.Text("ShopMilkCountText"));
         Assert.Equal(1f, Alpha("PotionPlusAllValues"), 1);
+        Play.Do("tap WaterShop");
+        Assert.Equal("2", Play.Text("ShopDrinkCountText"));
         Play.Do("tap ShopX", "wait 30", "tap WaterShop", "tap PotionMinusAllValues");
-        Assert.False(Shown("Shop") || Shown("WaterShop"));
+        Assert.False(Shown("Shop") || Shown("WaterShop") || Shown("ShopDrinkCountText") || Shown("ShopFoodCountText"));
         Assert.True(Alpha("PotionPlusAllValues") <= 0f);
-        Assert.Equal(0, Buys());
+        Assert.Equal(1, Buys());
 
         Play.Do("tap ShopIcon", "wait 20", "key escape", "wait 30", "tap FoodShop");
         Assert.False(Application.isQuit);
         Assert.False(Shown("Shop"));
-        Assert.Equal("1", Play.Text("FoodCount"));
+        Assert.Equal("1", Play.Text("ShopFoodCountText"));
     }
 
     [Fact]
@@ -33,9 +38,9 @@ public class ShopTests
     {
         Play.StartWith("int FirstStart 1", "int Coins 1000", "int MilkCount 1", "int FoodProgressBar 50");
         Play.Do("tap ShopIcon", "wait 20", "tap WaterShop", "tap FoodShop", "tap MilkShop");
-        Assert.Equal("1", Play.Text("WaterCount"));
-        Assert.Equal("1", Play.Text("FoodCount"));
-        Assert.Equal("0", Play.Text("MilkCount"));
+        Assert.Equal("1", Play.Text("ShopDrinkCountText"));
+        Assert.Equal("1", Play.Text("ShopFoodCountText"));
+        Assert.Equal("0", Play.Text("ShopMilkCountText"));
         Assert.Equal("1025", Play.Text("CoinCount"));
         Assert.Equal(1, PlayerPrefs.GetInt("WaterCount"));
         Play.Do("tap PotionPlusAllValues", "wait 30");
@@ -54,7 +59,7 @@ public class ShopTests
         Play.StartWith("int FirstStart 1", "int Coins 5");
         Play.Do("tap ShopIcon", "wait 20", "tap MilkShop", "tap WaterShop", "wait 30");
         Assert.Equal(0, Buys());
-        Assert.Equal("0", Play.Text("WaterCount"));
+        Assert.Equal("0", Play.Text("ShopDrinkCountText"));
         Assert.Equal("5", Play.Text("CoinCount"));
         Assert.True(Alpha("clickedObject") > 0.2f);
     }
