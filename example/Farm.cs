@@ -88,8 +88,9 @@ public static class Farm
         GameObject box = Add("FoodBox", -3.6f, -1.2f, -5f, 1f, R, typeof(WaterFood));
         box.transform.rotation = Quaternion.Euler(0f, 0f, -90f);
 
-        Add("Cow", 0f, -1f, -7.83f, 1f, Skin, A, Au, typeof(CowSkin), typeof(CowAnims), typeof(CowHeadFinger), typeof(CowKick),
-            typeof(cowGudel), typeof(DishaneAnim), typeof(Sleep), typeof(CowDuene));
+        Animation cow = Add("Cow", 0f, -1f, -7.83f, 1f, Skin, A, Au, typeof(CowSkin), typeof(CowAnims), typeof(CowHeadFinger),
+            typeof(CowKick), typeof(cowGudel), typeof(DishaneAnim), typeof(Sleep), typeof(CowDuene)).GetComponent<Animation>();
+        foreach (string looping in new[] { "cowEat", "cowDrink", "cowSleep" }) cow[looping].wrapMode = WrapMode.Loop;
         Add("CowHead", -0.5f, -0.8f, -7.9f, 0.3f, B).tag = "HeadFinger";
         Add("CowLegs", 0f, -1.5f, -7.9f, 0.3f, B).tag = "Spuvane";
         Add("cowKick", 0.5f, -1.5f, -7.9f, 0.3f, B);

@@ -19,7 +19,9 @@ public class FeedingTests
     {
         Play.NewGame();
         Play.Do("tap " + button);
-        AssertInOrder(Watch.Clips("Cow", 600), "CowEatDrinkSetPose", clip, "CowEatDrinkDeSetPose");
+        AssertInOrder(Watch.Clips("Cow", 150), "CowEatDrinkSetPose", clip);
+        List<string> meal = Watch.Clips("Cow", 450);
+        Assert.Equal(new[] { clip, "CowEatDrinkDeSetPose" }, meal.GetRange(0, 2));
         Assert.Contains("sound: " + sound, Play.said);
         Assert.Equal("100%", Play.Text(percent));
         Assert.Equal("0", Play.Text(stock));

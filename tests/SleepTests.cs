@@ -26,7 +26,9 @@ public class SleepTests
         Assert.True(Play.Get("SleepZ").GetComponent<Renderer>().enabled);
         Assert.Equal(0.1f, Play.Get("Sun").GetComponent<Light>().intensity, 3);
         Assert.True(Play.Get("NightSound").GetComponent<AudioSource>().enabled);
-        Play.Do("wait 1600");
+        Play.Do("wait 480");
+        Assert.Equal(new List<string> { "cowSleep" }, Play.Get("Cow").GetComponent<Animation>().Playing());
+        Play.Do("wait 1120");
         Assert.Equal("52%", Play.Text("SleepText"));
 
         Play.Do("tap Sleep");

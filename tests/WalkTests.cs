@@ -73,6 +73,15 @@ public class WalkTests
         Play.Do("tap Smile", "wait 100", "pause", "wait 2");
         Assert.Equal(0, Application.loadedLevel);
         Assert.Equal(2, PlayerPrefs.GetInt("LastPlayed"));
+
+        for (int frames = 120; frames < 145; frames++)
+        {
+            Play.StartWith("int FirstStart 1", "int FunProgressBar 40");
+            Play.Do("tap Smile", "wait " + frames, "key escape", "wait 2");
+            coins = PlayerPrefs.GetInt("mCoinCounter");
+            Assert.Equal(coins, PlayerPrefs.GetInt("Coins"));
+            Assert.Equal(40 + coins / 2 + "%", Play.Text("FunText"));
+        }
     }
 
     [Fact]

@@ -56,7 +56,7 @@ namespace UnityEngine
 
             foreach (Animation a in Live<Animation>()) if (a.enabled) a.Advance(Time.deltaTime);
 
-            CheckTriggers();
+            if (pendingLevel < 0) CheckTriggers();
 
             foreach (Doomed d in doomed.ToList())
             {

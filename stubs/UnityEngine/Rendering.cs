@@ -54,8 +54,11 @@ namespace UnityEngine
         public float speed = 1f;
         public float time;
         public float length = 1f;
+        public WrapMode wrapMode;
         internal bool playing;
     }
+
+    public enum WrapMode { Default, Once, Loop }
 
     public class Animation : Behaviour
     {
@@ -101,7 +104,9 @@ namespace UnityEngine
             {
                 if (!state.playing) continue;
                 state.time += deltaTime * state.speed;
-                if (state.time >= state.length) Stop(state);
+                if (state.time < state.length) continue;
+                if (state.wrapMode == WrapMode.Loop) state.time %= state.length;
+                else Stop(state);
             }
         }
 
