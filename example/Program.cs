@@ -47,6 +47,15 @@ public static class Program
     public static void Run(string line)
     {
         string[] w = line.Trim().Split(' ');
+        int count = 0;
+        float x = 0f, y = 0f;
+        try
+        {
+            if (w[0] == "wait") count = int.Parse(w[1]);
+            if (w[0] == "hold") count = int.Parse(w[2]);
+            if (w[0] == "drag") { x = float.Parse(w[2]); y = float.Parse(w[3]); count = int.Parse(w[4]); }
+        }
+        catch (Exception) { Console.WriteLine("not understood: " + line); return; }
         switch (w[0])
         {
             case "tap":
@@ -56,11 +65,11 @@ public static class Program
                 if (o == null) { Console.WriteLine("nothing to touch named " + (w.Length > 1 ? w[1] : "")); return; }
                 Input.Press(o.transform.position);
                 Frames(1);
-                if (w[0] == "hold") Frames(int.Parse(w[2]));
+                if (w[0] == "hold") Frames(count);
                 if (w[0] == "drag")
-                    for (int i = 0; i < int.Parse(w[4]); i++)
+                    for (int i = 0; i < count; i++)
                     {
-                        Input.MoveTouch(new Vector2(float.Parse(w[2]), float.Parse(w[3])));
+                        Input.MoveTouch(new Vector2(x, y));
                         Frames(1);
                     }
                 Input.Release();
@@ -71,12 +80,14 @@ public static class Program
                 Frames(1);
                 break;
             case "wait":
-                Frames(int.Parse(w[1]));
+                Frames(count);
                 break;
             case "type":
-                if (TouchScreenKeyboard.current == null) { Console.WriteLine("no keyboard is open"); return; }
-                TouchScreenKeyboard.current.text = line.Trim().Substring(5);
-                TouchScreenKeyboard.current.done = true;
+                TouchScreenKeyboard keyboard = TouchScreenKeyboard.current;
+                if (keyboard == null || keyboard.done) { Console.WriteLine("no keyboard is open"); return; }
+                keyboard.text = line.TrimStart().Length > 5 ? line.TrimStart().Substring(5) : "";
+                Frames(1);
+                keyboard.done = true;
                 Frames(1);
                 break;
             case "pause":
@@ -92,7 +103,7 @@ public static class Program
                 foreach (string p in PlayerPrefs.Lines()) Console.WriteLine(p);
                 break;
             default:
-                Console.WriteLine("unknown command: " + line);
+                Console.WriteLine("not understood: " + line);
                 break;
         }
     }
@@ -114,10 +125,12 @@ public static class Program
         Animation a = o.GetComponent<Animation>();
         Light l = o.GetComponent<Light>();
         AudioSource au = o.GetComponent<AudioSource>();
+        Camera c = o.GetComponent<Camera>();
         string s = o.name + " at " + o.transform.position + (o.activeSelf ? "" : " inactive");
         if (t != null) s += " text \"" + t.text + "\"";
         if (r != null && r.material.mainTexture != null) s += " texture " + r.material.mainTexture.name;
         if (r != null) s += " alpha " + r.material.color.a.ToString("0.##") + (r.enabled ? "" : " hidden");
+        if (c != null) s += " field of view " + c.fieldOfView.ToString("0.##");
         if (l != null) s += " light " + l.intensity.ToString("0.##");
         if (au != null) s += " sound " + (au.enabled ? "on" : "off") + " volume " + au.volume.ToString("0.##");
         if (a != null && a.isPlaying) s += " playing " + string.Join(",", a.Playing());
