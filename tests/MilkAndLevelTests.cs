@@ -62,21 +62,21 @@ public class MilkAndLevelTests
         Assert.Contains("sound: LevelUpAudio", Play.said);
         Play.Do("wait 3");
         Assert.NotEqual(3.2491f, Play.Get("LevelIcon").transform.position.y);
-        Assert.True(Play.Get("LM1").GetComponent<Renderer>().enabled);
-        Assert.False(Play.Get("L1").GetComponent<Renderer>().enabled);
-        Assert.Equal("Chicken", Play.Get("LM7").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.True(Play.Shown("LM1"));
+        Assert.False(Play.Shown("L1"));
+        Assert.Equal("Chicken", Play.Texture("LM7"));
         Assert.Equal("2", Play.Text("LevelNumber"));
         Assert.Equal("2", Play.Text("LevelUpFormLevel"));
         Play.Do("tap levelOK", "wait 30");
-        Assert.False(Play.Get("LM1").GetComponent<Renderer>().enabled);
+        Assert.False(Play.Shown("LM1"));
 
         Play.StartWith("int FirstStart 1", "int CowLevel 2", "int LevelXP 98", "int FoodCount 1", "int FoodProgressBar 50");
         Play.Do("tap Eat", "wait 300");
         Assert.Equal(3, PlayerPrefs.GetInt("CowLevel"));
-        Assert.True(Play.Get("L1").GetComponent<Renderer>().enabled);
-        Assert.False(Play.Get("LM1").GetComponent<Renderer>().enabled);
+        Assert.True(Play.Shown("L1"));
+        Assert.False(Play.Shown("LM1"));
         Play.Do("tap levelSHARE", "wait 30");
-        Assert.False(Play.Get("L1").GetComponent<Renderer>().enabled);
+        Assert.False(Play.Shown("L1"));
         Assert.Contains(Play.said, s => s.StartsWith("link opened: ") && s.EndsWith("val=3"));
     }
 }

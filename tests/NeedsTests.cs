@@ -32,10 +32,10 @@ public class NeedsTests
         Play.Do("wait 6000");
         Assert.Equal("38%", Play.Text("FoodText"));
         Assert.Equal("38%", Play.Text("FoodShadow"));
-        Assert.Equal("mT8", Play.Get("FoodProgressBar").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.Equal("mT8", Play.Texture("FoodProgressBar"));
         Assert.Equal("36%", Play.Text("WaterShadow"));
         Assert.Equal("28%", Play.Text("FunShadow"));
-        Assert.Equal("mT6", Play.Get("FunProgressBar").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.Equal("mT6", Play.Texture("FunProgressBar"));
         Assert.Equal("48%", Play.Text("SleepShadow"));
         Assert.Equal(2.24f, Play.Get("Eat").transform.position.y);
 

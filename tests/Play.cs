@@ -55,6 +55,10 @@ public static class Play
     public static GameObject Get(string name) { return GameObject.Find(name); }
 
     public static string Text(string name) { return Get(name).GetComponent<TextMesh>().text; }
+
+    public static bool Shown(string name) { return Get(name).GetComponent<Renderer>().enabled; }
+
+    public static string Texture(string name) { return Get(name).GetComponent<Renderer>().material.mainTexture.name; }
 }
 
 public static class Watch

@@ -59,11 +59,11 @@ public class PlayingTests
         Assert.InRange(chicken.position.y, -2.6f, -2.3f);
 
         Play.Do("tap Sleep", "wait 5");
-        Assert.False(Play.Get("Chicken").GetComponent<Renderer>().enabled);
+        Assert.False(Play.Shown("Chicken"));
 
         Play.NewGame();
         Play.Do("wait 5", "drag Chicken 10 5 20");
-        Assert.False(Play.Get("Chicken").GetComponent<Renderer>().enabled);
+        Assert.False(Play.Shown("Chicken"));
         Assert.DoesNotContain("sound: ChichenSound", Play.said);
     }
 }

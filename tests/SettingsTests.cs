@@ -4,8 +4,6 @@ using Xunit;
 
 public class SettingsTests
 {
-    static bool Shown(string name) { return Play.Get(name).GetComponent<Renderer>().enabled; }
-
     static bool MusicOn() { return Play.Get("MainSound").GetComponent<AudioSource>().enabled; }
 
     static bool Active(string name) { return Engine.objects.Find(o => o.name == name).activeSelf; }
@@ -19,11 +17,11 @@ public class SettingsTests
         Assert.DoesNotContain(Play.said, s => s.StartsWith("link opened"));
 
         Play.Do("tap Settings", "wait 5");
-        Assert.True(Shown("SettingsBaloon") && Shown("SettingsSound"));
+        Assert.True(Play.Shown("SettingsBaloon") && Play.Shown("SettingsSound"));
         Play.Do("tap SettingsSound");
         Assert.Equal(1, PlayerPrefs.GetInt("GlobalSound"));
         Assert.False(MusicOn());
-        Assert.Equal("SettingsSoundOn", Play.Get("SettingsSound").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.Equal("SettingsSoundOn", Play.Texture("SettingsSound"));
         Play.Do("tap SettingsSound");
         Assert.Equal(0, PlayerPrefs.GetInt("GlobalSound"));
         Assert.True(MusicOn());
@@ -31,15 +29,15 @@ public class SettingsTests
         Assert.Contains("link opened: https://www.facebook.com/ExampleStudio", Play.said);
         Assert.Contains("link opened: " + MainPrefs.URL_MORE_GAMES, Play.said);
         Play.Do("tap SettingsX", "wait 20");
-        Assert.False(Shown("SettingsBaloon") || Shown("SettingsSound"));
+        Assert.False(Play.Shown("SettingsBaloon") || Play.Shown("SettingsSound"));
         Play.Do("tap Settings", "wait 5", "key escape", "wait 5");
-        Assert.False(Shown("SettingsBaloon"));
+        Assert.False(Play.Shown("SettingsBaloon"));
         Assert.False(Application.isQuit);
 
         Play.Start(prefs);
         Play.Do("wait 5");
         Assert.False(MusicOn());
-        Assert.Equal("SettingsSoundOn", Play.Get("SettingsSound").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.Equal("SettingsSoundOn", Play.Texture("SettingsSound"));
     }
 
     [Fact]

@@ -4,8 +4,6 @@ using Xunit;
 
 public class ShopTests
 {
-    static bool Shown(string name) { return Play.Get(name).GetComponent<Renderer>().enabled; }
-
     static float Alpha(string name) { return Play.Get(name).GetComponent<Renderer>().material.color.a; }
 
     static int Buys() { return Play.said.Count(s => s == "sound: buyItem"); }
@@ -15,21 +13,21 @@ public class ShopTests
     {
         Play.NewGame();
         Play.Do("wait 5");
-        Assert.False(Shown("ShopDrinkCountText") || Shown("ShopMilkCountText"));
+        Assert.False(Play.Shown("ShopDrinkCountText") || Play.Shown("ShopMilkCountText"));
         Play.Do("tap ShopIcon", "wait 20");
-        Assert.True(Shown("Shop") && Shown("WaterShop") && Shown("ShopX") && Shown("ShopDrinkCountText"));
+        Assert.True(Play.Shown("Shop") && Play.Shown("WaterShop") && Play.Shown("ShopX") && Play.Shown("ShopDrinkCountText"));
         Assert.Equal("0", Play.Text("ShopMilkCountText"));
         Assert.Equal(1f, Alpha("PotionPlusAllValues"), 1);
         Play.Do("tap WaterShop");
         Assert.Equal("2", Play.Text("ShopDrinkCountText"));
         Play.Do("tap ShopX", "wait 30", "tap WaterShop", "tap PotionMinusAllValues");
-        Assert.False(Shown("Shop") || Shown("WaterShop") || Shown("ShopDrinkCountText") || Shown("ShopFoodCountText"));
+        Assert.False(Play.Shown("Shop") || Play.Shown("WaterShop") || Play.Shown("ShopDrinkCountText") || Play.Shown("ShopFoodCountText"));
         Assert.True(Alpha("PotionPlusAllValues") <= 0f);
         Assert.Equal(1, Buys());
 
         Play.Do("tap ShopIcon", "wait 20", "key escape", "wait 30", "tap FoodShop");
         Assert.False(Application.isQuit);
-        Assert.False(Shown("Shop"));
+        Assert.False(Play.Shown("Shop"));
         Assert.Equal("1", Play.Text("ShopFoodCountText"));
     }
 
@@ -77,7 +75,7 @@ public class ShopTests
         Play.Do("tap ShopIcon", "wait 20", "tap ChickenShop", "wait 5");
         Assert.Equal(1, PlayerPrefs.GetInt("haveChicken"));
         Assert.Equal(100, PlayerPrefs.GetInt("Coins"));
-        Assert.True(Shown("BuyedChicken"));
+        Assert.True(Play.Shown("BuyedChicken"));
         Play.Do("tap ChickenShop", "tap Pig", "wait 30");
         Assert.Equal(100, PlayerPrefs.GetInt("Coins"));
         Assert.Equal(0, PlayerPrefs.GetInt("havePigs"));
@@ -92,11 +90,11 @@ public class ShopTests
         Play.Do("tap ShopIcon", "wait 20", "tap CowSkinLevel20", "wait 2");
         Assert.Equal(1, PlayerPrefs.GetInt("haveSkin2"));
         Assert.Equal(800, PlayerPrefs.GetInt("Coins"));
-        Assert.Equal("Skin1", Play.Get("Cow").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.Equal("Skin1", Play.Texture("Cow"));
         Play.Do("wait 30", "tap CowSkinLevel10", "wait 2");
-        Assert.Equal("DefoutSkin", Play.Get("Cow").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.Equal("DefoutSkin", Play.Texture("Cow"));
         Play.Do("wait 30", "tap CowSkinLevel20", "tap CowSkinLevel30", "wait 2");
-        Assert.Equal("Skin1", Play.Get("Cow").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.Equal("Skin1", Play.Texture("Cow"));
         Assert.Equal(800, PlayerPrefs.GetInt("Coins"));
         Assert.Equal(0, PlayerPrefs.GetInt("haveSkin3"));
     }

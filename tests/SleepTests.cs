@@ -8,8 +8,6 @@ public class SleepTests
 {
     static int Interstitials() { return Play.said.Count(s => s == "ad: interstitial shown"); }
 
-    static string Texture(string name) { return Play.Get(name).GetComponent<Renderer>().material.mainTexture.name; }
-
     [Fact]
     public void TheCowSleepsAndWakes()
     {
@@ -21,9 +19,9 @@ public class SleepTests
         List<string> clips = Watch.Clips("Cow", 120);
         Assert.Equal("cowSleepSetPose", clips[0]);
         Assert.Contains("cowSleep", clips);
-        Assert.Equal("Night", Texture("BackGround"));
-        Assert.False(Play.Get("Butterfly").GetComponent<Renderer>().enabled);
-        Assert.True(Play.Get("SleepZ").GetComponent<Renderer>().enabled);
+        Assert.Equal("Night", Play.Texture("BackGround"));
+        Assert.False(Play.Shown("Butterfly"));
+        Assert.True(Play.Shown("SleepZ"));
         Assert.Equal(0.1f, Play.Get("Sun").GetComponent<Light>().intensity, 3);
         Assert.True(Play.Get("NightSound").GetComponent<AudioSource>().enabled);
         Play.Do("wait 480");
@@ -36,7 +34,7 @@ public class SleepTests
         Assert.Equal("cowSleepDeSetPose", Watch.Clips("Cow", 5)[0]);
         Play.Do("wait 120");
         Assert.Equal(0, PlayerPrefs.GetInt("Background"));
-        Assert.Equal("Day", Texture("BackGround"));
+        Assert.Equal("Day", Play.Texture("BackGround"));
         Assert.Equal(0.8f, Play.Get("Sun").GetComponent<Light>().intensity, 3);
 
         Play.Do("tap Eat", "wait 20", "tap Sleep", "wait 20");
@@ -55,7 +53,7 @@ public class SleepTests
         List<string> clips = Watch.Clips("Cow", 120);
         Assert.Contains("cowSleep", clips);
         Assert.Equal("56%", Play.Text("SleepText"));
-        Assert.Equal("Night", Texture("BackGround"));
-        Assert.True(Play.Get("SleepZ").GetComponent<Renderer>().enabled);
+        Assert.Equal("Night", Play.Texture("BackGround"));
+        Assert.True(Play.Shown("SleepZ"));
     }
 }

@@ -27,8 +27,8 @@ public class WalkTests
         Play.Do("wait 1000");
         Assert.Equal("50", Play.Text("CoinsCounter"));
         Assert.Contains("sound: Finished", Play.said);
-        Assert.True(Play.Get("FinishPanel").GetComponent<Renderer>().enabled);
-        Assert.Equal("mThreeStars", Play.Get("FinishPanel").GetComponent<Renderer>().material.mainTexture.name);
+        Assert.True(Play.Shown("FinishPanel"));
+        Assert.Equal("mThreeStars", Play.Texture("FinishPanel"));
         float z = WalkedTo();
         Play.Do("tap Shere", "wait 20");
         Assert.Equal(z, WalkedTo());
@@ -57,7 +57,7 @@ public class WalkTests
         Assert.True(Play.Get("Resume").GetComponent<Renderer>().material.color.a > 0.9f);
         Play.Do("tap Resume", "wait 30");
         Assert.True(WalkedTo() > z);
-        Assert.False(Play.Get("PouseMenu").GetComponent<Renderer>().enabled);
+        Assert.False(Play.Shown("PouseMenu"));
         Play.Do("tap PauseButton", "wait 20", "key escape", "wait 30");
         Assert.True(WalkedTo() > z + 1f);
 
@@ -91,7 +91,7 @@ public class WalkTests
         Play.Do("tap Smile", "wait 1000");
         Assert.False(Play.Get("MainSound").GetComponent<AudioSource>().enabled);
         foreach (string animal in new[] { "Chicken", "Pigs", "Horses" })
-            Assert.True(Play.Get(animal).GetComponent<Renderer>().enabled);
+            Assert.True(Play.Shown(animal));
         Assert.Contains("sound: OntoChicken", Play.said);
         Assert.Contains("sound: OntoPig", Play.said);
         Assert.Contains("sound: OntoHorse", Play.said);
@@ -100,7 +100,7 @@ public class WalkTests
         Play.Do("tap Smile", "wait 1000");
         Assert.True(Play.Get("MainSound").GetComponent<AudioSource>().enabled);
         foreach (string animal in new[] { "Chicken", "Pigs", "Horses" })
-            Assert.False(Play.Get(animal).GetComponent<Renderer>().enabled);
+            Assert.False(Play.Shown(animal));
         Assert.DoesNotContain(Play.said, s => s.StartsWith("sound: Onto"));
     }
 }

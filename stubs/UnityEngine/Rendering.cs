@@ -58,7 +58,7 @@ namespace UnityEngine
         internal bool playing;
     }
 
-    public enum WrapMode { Default, Once, Loop }
+    public enum WrapMode { Default, Loop }
 
     public class Animation : Behaviour
     {
