@@ -40,6 +40,15 @@ public class WalkTests
         Assert.Equal(12, PlayerPrefs.GetInt("MilkProgressBar"));
         Assert.Equal(1, PlayerPrefs.GetInt("LastPlayed"));
         Assert.Equal("73%", Play.Text("FunText"));
+
+        foreach (string leave in new[] { "key escape", "pause" })
+        {
+            Play.StartWith("int FirstStart 1", "int FunProgressBar 40");
+            Play.Do("tap Smile", "wait 1200", leave, "wait 2");
+            Assert.Equal(0, Application.loadedLevel);
+            Assert.Equal(50, PlayerPrefs.GetInt("Coins"));
+            Assert.Equal(12, PlayerPrefs.GetInt("MilkProgressBar"));
+        }
     }
 
     [Fact]

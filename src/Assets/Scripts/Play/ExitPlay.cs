@@ -49,6 +49,7 @@ public class ExitPlay : MonoBehaviour
 			}
 			LoadingForm.GetComponent<MeshRenderer>().enabled = true;
 			L1.GetComponent<MeshRenderer>().enabled = false;
+			PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") + PlayerPrefs.GetInt("mCoinCounter"));
 			PlayerPrefs.SetInt("LastPlayed", 1);
 			PlayerPrefs.Save();
 			Application.LoadLevel(0);
@@ -101,6 +102,7 @@ public class ExitPlay : MonoBehaviour
 				}
 				LoadingForm.GetComponent<MeshRenderer>().enabled = true;
 				L1.GetComponent<MeshRenderer>().enabled = false;
+				PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") + PlayerPrefs.GetInt("mCoinCounter"));
 				PlayerPrefs.SetInt("LastPlayed", 1);
 				PlayerPrefs.Save();
 				Application.LoadLevel(0);
