@@ -52,6 +52,11 @@ public class NeedsTests
         AssertBobs("ShopIcon", 2.22f, 2.26f);
         AssertBobs("WaterShop", 0.1707f, 0.1907f);
         Assert.Equal(0.1817f, Play.Get("FoodShop").transform.position.y);
+
+        Play.Get("AlarmIcon").GetComponent<Alarming>().goUp = true;
+        List<float> alarm = Heights("AlarmIcon", 40);
+        Assert.True(alarm.Max() > 2.32f && alarm.Min() < 2.22f, "AlarmIcon does not bounce");
+        Assert.InRange(alarm.Last(), 2.239f, 2.25f);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 public class SettingsTests
@@ -65,6 +66,14 @@ public class SettingsTests
         Assert.InRange(PlayerPrefs.GetInt("Coins") - coins, 20, 44);
         Assert.Equal("" + (PlayerPrefs.GetInt("Coins") - coins), Play.Text("countNumber"));
         Assert.True(Play.Get("countBox").GetComponent<Renderer>().material.color.a > 0.2f);
+
+        coins = PlayerPrefs.GetInt("Coins");
+        Play.Do("wait 200");
+        Advertisement.result = ShowResult.Skipped;
+        Play.Do("tap SponsoredVideo", "wait 30");
+        Advertisement.result = ShowResult.Finished;
+        Assert.Equal(coins, PlayerPrefs.GetInt("Coins"));
+        Assert.Equal(0f, Play.Get("countBox").GetComponent<Renderer>().material.color.a);
     }
 
     [Fact]

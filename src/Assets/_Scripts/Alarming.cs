@@ -21,7 +21,7 @@ public class Alarming : MonoBehaviour
             goDown = false;
             goUpSec = true;
         }
-        if (transform.localPosition.y > 2.239)
+        if (goUpSec && transform.localPosition.y > 2.239)
         {
             goUp = false;
             goDown = false;
@@ -34,7 +34,7 @@ public class Alarming : MonoBehaviour
         }
         if (goDown)
         {
-            transform.Translate(Vector3.up * 0.01f);
+            transform.Translate(Vector3.down * 0.01f);
         }
         if (goUpSec)
         {

@@ -110,8 +110,7 @@ public class VungleAndroidVideo : MonoBehaviour
                     randomCount = UnityEngine.Random.Range(20, 45);
                     if (Advertisement.IsReady())
                     {
-                        Reward();
-                        Advertisement.Show();
+                        Advertisement.Show(new ShowOptions { resultCallback = result => { if (result == ShowResult.Finished) Reward(); } });
                     }
                     else if(unTranspm == false && goTranspm == false)
                     {
