@@ -43,11 +43,11 @@ public class ShopAlarming : MonoBehaviour {
             }
             if (goDown)
             {
-                newY -= 0.004f;
+                newY -= MainPrefs.BUTTON_ALARMING_SPEED;
             }
             if (goUp)
             {
-                newY += 0.004f;
+                newY += MainPrefs.BUTTON_ALARMING_SPEED;
             }
             if (newY > 2.26f)
             {

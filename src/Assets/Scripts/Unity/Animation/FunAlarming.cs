@@ -49,11 +49,11 @@ public class FunAlarming : MonoBehaviour {
                 }
                 if (goDown)
                 {
-                    newY -= 0.004f;
+                    newY -= MainPrefs.BUTTON_ALARMING_SPEED;
                 }
                 if (goUp)
                 {
-                    newY += 0.004f;
+                    newY += MainPrefs.BUTTON_ALARMING_SPEED;
                 }
                 if (newY > 2.26f)
                 {

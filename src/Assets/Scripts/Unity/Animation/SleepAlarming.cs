@@ -61,11 +61,11 @@ public class SleepAlarming : MonoBehaviour {
             }
             if (goDown)
             {
-                newY -= 0.004f;
+                newY -= MainPrefs.BUTTON_ALARMING_SPEED;
             }
             if (goUp)
             {
-                newY += 0.004f;
+                newY += MainPrefs.BUTTON_ALARMING_SPEED;
             }
             if (newY > 2.26f)
             {

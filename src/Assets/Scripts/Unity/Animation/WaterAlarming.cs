@@ -42,11 +42,11 @@ public class WaterAlarming : MonoBehaviour
                 }              
                 if (goDown)
                 {
-                    newY -= 0.004f;
+                    newY -= MainPrefs.BUTTON_ALARMING_SPEED;
                 }
                 if (goUp)
                 {
-                    newY += 0.004f;
+                    newY += MainPrefs.BUTTON_ALARMING_SPEED;
                 }
                 if (newY > 2.26f)
                 {
