@@ -4,7 +4,6 @@ public class CoinDisplayer : MonoBehaviour
 {
 	void Update ()
     {
-        TextMesh textTest = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        textTest.text = string.Empty + PlayerPrefs.GetInt("Coins");
+        gameObject.GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("Coins");
     }
 }

@@ -5,7 +5,6 @@ public class CowLevelTake:MonoBehaviour{
 	
 	
 	void Update(){
-	TextMesh txt=(TextMesh)gameObject.GetComponent(typeof(TextMesh));
-	txt.text= ""+PlayerPrefs.GetInt("CowLevel");
+	gameObject.GetComponent<TextMesh>().text= ""+PlayerPrefs.GetInt("CowLevel");
 	}
 }

@@ -127,8 +127,7 @@ public class DrinkProgress:MonoBehaviour{
 			howManyWaterMax=false;
 			howManyWaterMin=false;
 			}
-		TextMesh txt=(TextMesh)gameObject.GetComponent(typeof(TextMesh));
-		txt.text= ""+mDrinkPrgoress+"%";
+		gameObject.GetComponent<TextMesh>().text= ""+mDrinkPrgoress+"%";
 		
 		GetComponent<Renderer>().material.color =  new Color( 1f, 1f, 1f, mTransperance );
 		mBar.GetComponent<Renderer>().material.color =  new Color( 1f, 1f, 1f, mTransperance );

@@ -120,8 +120,7 @@ public class isRequers : MonoBehaviour
 			LevelText.transform.localPosition = new Vector3(-0.22f, 0.62f, -0.47f);
 			isRequeredText.transform.localPosition = new Vector3(0.14f, 0.62f, -0.46f);
 		}
-		TextMesh textt = (TextMesh)LevelText.GetComponent(typeof(TextMesh));
-		textt.text = "Level " + LevelCount;
+		LevelText.GetComponent<TextMesh>().text = "Level " + LevelCount;
 		
 		if (isClicked) 
 		{

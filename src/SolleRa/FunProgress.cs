@@ -233,8 +233,7 @@ public class FunProgress : MonoBehaviour {
 		}
 		
 		
-		TextMesh TM = (TextMesh)gameObject.GetComponent (typeof(TextMesh));
-		TM.text = mFunPrgoress+"%";
+		gameObject.GetComponent<TextMesh>().text = mFunPrgoress+"%";
 		GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,mTransperance);
 		mBar.GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,mTransperance);
 

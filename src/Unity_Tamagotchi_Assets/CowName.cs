@@ -7,9 +7,8 @@ public class CowName : MonoBehaviour {
 
     void Update() 
     {
-        TextMesh Text = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
+        gameObject.GetComponent<TextMesh>().text = SCN.mCowName;
 
-        Text.text = SCN.mCowName;
 
 
 

@@ -8,8 +8,7 @@ public class Drink : MonoBehaviour {
     
     void Update()
     {
-        TextMesh Text = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        Text.text = DrinkProgress.ShadowProgress + "%";
+        gameObject.GetComponent<TextMesh>().text = DrinkProgress.ShadowProgress + "%";
 
         this.GetComponent<Renderer>().material.color = new Color(1, 1, 1, DrinkProgress.mTransperance);
 

@@ -10,8 +10,7 @@ public class Eat : MonoBehaviour {
 
     void Update()
     {
-        TextMesh Text = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        Text.text = EatProgress.ShadowProgress + "%";
+        gameObject.GetComponent<TextMesh>().text = EatProgress.ShadowProgress + "%";
 
         this.GetComponent<Renderer>().material.color = new Color(1, 1, 1, EatProgress.mTransperance);
 

@@ -10,8 +10,7 @@ public class LevelP : MonoBehaviour {
 
     void Update()
     {
-        TextMesh Text = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        Text.text = "XP: " + LevelProgress.ShadowProgress + "%";
+        gameObject.GetComponent<TextMesh>().text = "XP: " + LevelProgress.ShadowProgress + "%";
 
         this.GetComponent<Renderer>().material.color = new Color(1, 1, 1, LevelProgress.mTransperance);
 

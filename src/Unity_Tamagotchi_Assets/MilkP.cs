@@ -8,8 +8,7 @@ public class MilkP : MonoBehaviour
     void Update()
     {
 
-        TextMesh Text = gameObject.GetComponent<TextMesh>();
-        Text.text = MilkPrgoress.mMilkPrgoress + "%";
+        gameObject.GetComponent<TextMesh>().text = MilkPrgoress.mMilkPrgoress + "%";
 
         this.GetComponent<Renderer>().material.color = new Color(1, 1, 1, this.MilkPrgoress.mTransperance);
 

@@ -8,8 +8,7 @@ public class SleepP : MonoBehaviour {
 
     void Update()
     {
-        TextMesh Text = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        Text.text = SleepProgress.ShadowProgress + "%";
+        gameObject.GetComponent<TextMesh>().text = SleepProgress.ShadowProgress + "%";
 
         this.GetComponent<Renderer>().material.color = new Color(1, 1, 1, SleepProgress.mTransperance);
 

@@ -10,8 +10,7 @@ public class SmileP : MonoBehaviour {
 
     void Update()
     {
-        TextMesh Text = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        Text.text = FunProgress.ShadowProgress + "%";
+        gameObject.GetComponent<TextMesh>().text = FunProgress.ShadowProgress + "%";
 
         this.GetComponent<Renderer>().material.color = new Color(1, 1, 1, FunProgress.mTransperance);
 

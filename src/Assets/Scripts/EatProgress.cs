@@ -142,8 +142,7 @@ public class EatProgress : MonoBehaviour {
 		}
 		
 
-		TextMesh TM = (TextMesh)gameObject.GetComponent (typeof(TextMesh));
-		TM.text = mEatPrgoress+"%";
+		gameObject.GetComponent<TextMesh>().text = mEatPrgoress+"%";
 		GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,mTransperance);
 		mBar.GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,mTransperance);
 

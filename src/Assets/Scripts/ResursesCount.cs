@@ -37,12 +37,9 @@ public class ResursesCount : MonoBehaviour
         {
             MilkCount = 0;
         }
-        TextMesh tm1 = (TextMesh)Water.GetComponent(typeof(TextMesh));
-        tm1.text = WaterCount + "";
-        TextMesh tm2 = (TextMesh)Food.GetComponent(typeof(TextMesh));
-        tm2.text = FoodCount + "";
-        TextMesh tm3 = (TextMesh)Milk.GetComponent(typeof(TextMesh));
-        tm3.text = MilkCount + "";
+        Water.GetComponent<TextMesh>().text = WaterCount + "";
+        Food.GetComponent<TextMesh>().text = FoodCount + "";
+        Milk.GetComponent<TextMesh>().text = MilkCount + "";
         if (WaterCount > 9)
         {
             Water.transform.localPosition = new Vector3(-0.13f, 0.23f, -0.15f);

@@ -47,8 +47,7 @@ public class VungleAndroidVideo : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        TextMesh textTest = (TextMesh)countNumber.GetComponent(typeof(TextMesh));
-        textTest.text = string.Empty + randomCount;
+        countNumber.GetComponent<TextMesh>().text = string.Empty + randomCount;
         // determine which pass and go transperent
         if (goTransp)
         {

@@ -134,8 +134,7 @@ public class SleepProgress : MonoBehaviour {
 			this.howManySleepMin = false;
 		}
 		
-		TextMesh textMesh = (TextMesh) gameObject.GetComponent(typeof(TextMesh));
-		textMesh.text = "" + this.mSleepPrgoress + "%";
+		gameObject.GetComponent<TextMesh>().text = "" + this.mSleepPrgoress + "%";
 		GetComponent<Renderer>().material.color = new Color(1f,1f,1f,this.mTransperance);
 		this.mBar.GetComponent<Renderer>().material.color = new Color(1f,1f,1f,this.mTransperance);
 	}

@@ -4,7 +4,6 @@ public class CoinsCounter : MonoBehaviour
 {
 	private void Update()
 	{
-		TextMesh textMesh = (TextMesh)base.gameObject.GetComponent(typeof(TextMesh));
-		textMesh.text = string.Empty + PlayerPrefs.GetInt("mCoinCounter");
+		base.gameObject.GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("mCoinCounter");
 	}
 }

@@ -49,8 +49,7 @@ public class LevelProgress : MonoBehaviour {
             howManyXPMin = false;           
         }
 
-        TextMesh tm = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        tm.text = "XP: " + mXPPrgoress + "%";
+        gameObject.GetComponent<TextMesh>().text = "XP: " + mXPPrgoress + "%";
         GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, mTransperance);
         mBar.GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, mTransperance);
     }

@@ -5,8 +5,7 @@ public class LevelUpFormLevel : MonoBehaviour
     void Update()
     {
         {
-            TextMesh tm = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-            tm.text = "" + PlayerPrefs.GetInt("CowLevel");
+            gameObject.GetComponent<TextMesh>().text = "" + PlayerPrefs.GetInt("CowLevel");
 
             if (PlayerPrefs.GetInt("CowLevel") < 10)
             {

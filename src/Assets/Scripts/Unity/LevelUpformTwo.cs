@@ -4,8 +4,7 @@ public class LevelUpformTwo : MonoBehaviour {
 
 	void Update () {
 
-        TextMesh tm = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        tm.text = "" + PlayerPrefs.GetInt("CowLevel");
+        gameObject.GetComponent<TextMesh>().text = "" + PlayerPrefs.GetInt("CowLevel");
 
         if (PlayerPrefs.GetInt("CowLevel") < 10)
         {

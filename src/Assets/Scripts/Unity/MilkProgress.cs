@@ -116,8 +116,7 @@ public class MilkProgress : MonoBehaviour {
             howManyMilkMax = false;
         }
 
-        TextMesh tm = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        tm.text = mMilkPrgoress + "%";
+        gameObject.GetComponent<TextMesh>().text = mMilkPrgoress + "%";
         GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, mTransperance);
     }
 }

@@ -13,8 +13,7 @@ public class SetCowName : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        TextMesh tm = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-        tm.text = mCowName;
+        gameObject.GetComponent<TextMesh>().text = mCowName;
 
         if (Input.GetButtonDown("Fire1"))
         {
