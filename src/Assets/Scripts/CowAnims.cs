@@ -24,7 +24,7 @@ public class CowAnims : MonoBehaviour {
     public AudioClip milkOne;
     public AudioClip milkTwo;
     public AudioClip milkThree;
-    int milkCast = 0;
+    int randomSound = 0;
     public AudioClip EatSound;
     public AudioClip DrinkSound;
 
@@ -79,21 +79,21 @@ public class CowAnims : MonoBehaviour {
         {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit = new RaycastHit();
-            milkCast = Random.Range(0, 3);
+            randomSound = Random.Range(0, 3);
 
             if ((Physics.Raycast(ray, out hit)) && (hit.collider.name.Equals("Vime")) && !GetComponent<Animation>().IsPlaying("cowDuene"))
             {
-                if (milkCast == 0)
+                if (randomSound == 0)
                 {
                     GetComponent<AudioSource>().PlayOneShot(milkOne, 5f);
                 }
 
-                if (milkCast == 1)
+                if (randomSound == 1)
                 {
                     GetComponent<AudioSource>().PlayOneShot(milkTwo, 5f);
                 }
 
-                if (milkCast == 2)
+                if (randomSound == 2)
                 {
                     GetComponent<AudioSource>().PlayOneShot(milkThree, 5f);
                 }

@@ -21,7 +21,7 @@ public class IncomingWaterFood : MonoBehaviour {
 	public float mMoveSpeed =  0.04f;
 	private bool isOnce = true;
 	private bool EatClickable = true;
-	private bool DrinkClicakble = true;
+	private bool DrinkClickable = true;
 	public CowAnims CowAnims;
 	public GameObject Cow;
 	//кормушка
@@ -164,7 +164,7 @@ public class IncomingWaterFood : MonoBehaviour {
 										CowAnims.isOnceSec = true;
 
 										EatClickable = true;
-										DrinkClicakble = true;
+										DrinkClickable = true;
 								}
 
 								if (isComing) {
@@ -219,7 +219,7 @@ public class IncomingWaterFood : MonoBehaviour {
 										RaycastHit hit = new RaycastHit ();
 										
 										if (Physics.Raycast (myray, out hit) && hit.collider.name.Equals ("Drink")) {
-												if (transform.localPosition.x < mMaxLeftMan && DrinkClicakble && !isDrinkOrEat && mDurationDrink < 100 && PlayerPrefs.GetInt("WaterCount")>0) {
+												if (transform.localPosition.x < mMaxLeftMan && DrinkClickable && !isDrinkOrEat && mDurationDrink < 100 && PlayerPrefs.GetInt("WaterCount")>0) {
 														//анимацию включить
 														PlayerPrefs.SetInt ("EatOrDrink", 1);
 														PlayerPrefs.Save ();
@@ -246,7 +246,7 @@ public class IncomingWaterFood : MonoBehaviour {
 														//анимация
 														PlayerPrefs.SetInt ("CowAnims", 1);
 														CowAnims.isEating = true;
-														DrinkClicakble = false;
+														DrinkClickable = false;
 														//прогрессбар
 														isEatingProgressBar = true;
 														canProcessEat = true;
@@ -266,7 +266,7 @@ public class IncomingWaterFood : MonoBehaviour {
 												//анимация
 												PlayerPrefs.SetInt ("CowAnims", 1);
 												CowAnims.isEating = true;
-												DrinkClicakble = false;
+												DrinkClickable = false;
 												//прогрессбар
 												isEatingProgressBar = true;
 												canProcessEat = false;
@@ -276,7 +276,7 @@ public class IncomingWaterFood : MonoBehaviour {
 										}
 								}
 								if (mDurationDrink == 100) {
-										if (transform.localPosition.x < mMaxLeftMan && DrinkClicakble && canProcessDrink) {
+										if (transform.localPosition.x < mMaxLeftMan && DrinkClickable && canProcessDrink) {
 												ResursesCount.WaterCount--;
 												//анимацию включить
 												PlayerPrefs.SetInt ("EatOrDrink", 1);

@@ -84,8 +84,8 @@ public class Chicklen : MonoBehaviour
                 {
                     this.GetComponent<Animation>().Play("walk");
                 }
-                Vector3 TchScal = Input.GetTouch(0).deltaPosition;
-                transform.Translate(0, TchScal.y * 0.01f, -TchScal.x * 0.01f);
+                Vector3 touchDelta = Input.GetTouch(0).deltaPosition;
+                transform.Translate(0, touchDelta.y * 0.01f, -touchDelta.x * 0.01f);
             }
         }
     }

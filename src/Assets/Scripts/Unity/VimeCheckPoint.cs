@@ -15,8 +15,8 @@ public class VimeCheckPoint : MonoBehaviour {
     {
         if (Input.touchCount > 0 && isMoveble)
         {
-            Vector3 touchesPosition = Input.GetTouch(0).deltaPosition;
-            transform.Translate(0, touchesPosition.y * 0.005f, touchesPosition.z * 0.005f);
+            Vector3 touchDelta = Input.GetTouch(0).deltaPosition;
+            transform.Translate(0, touchDelta.y * 0.005f, touchDelta.z * 0.005f);
         }        
 
         newY = transform.localPosition.y;

@@ -11,8 +11,8 @@ public class VimeMovement : MonoBehaviour {
     {
         if (Input.touchCount > 0 && VimeCheckPoint.canMove && VimeCheckPoint.isMoveble)
         {
-            Vector3 touchesPosition = Input.GetTouch(0).deltaPosition;
-            transform.Translate( -touchesPosition.x * 0.005f, -touchesPosition.y * 0.005f, 0);
+            Vector3 touchDelta = Input.GetTouch(0).deltaPosition;
+            transform.Translate( -touchDelta.x * 0.005f, -touchDelta.y * 0.005f, 0);
         }
     }
 }
