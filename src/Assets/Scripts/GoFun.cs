@@ -22,8 +22,7 @@ public class GoFun : MonoBehaviour {
 				FunProgressBar = PlayerPrefs.GetInt ("FunProgressBar") + 33;
 			}
 			if(PlayerPrefs.GetInt("LastPlayed")==2){
-				int funer= PlayerPrefs.GetInt("mCoinCounter")/2;
-				FunProgressBar = PlayerPrefs.GetInt ("FunProgressBar") + funer;
+				FunProgressBar = PlayerPrefs.GetInt ("FunProgressBar") + PlayerPrefs.GetInt("mCoinCounter")/2;
 			}
 			isOnly = false;
 		}
