@@ -10,7 +10,7 @@ public static class Farm
 {
     static readonly Dictionary<string, string> names = new Dictionary<string, string>
     {
-        { "Settings.ButtonLinkEULA", "Button_EULA" }, { "Settings.MorningSound", "DaySound" },
+        { "Settings.ButtonLinkEULA", MainPrefs.BUTTON_EULA }, { "Settings.MorningSound", "DaySound" },
         { "Shop.ShopObject", "Shop" }, { "Shop.ShopWater", "WaterShop" }, { "Shop.ShopFood", "FoodShop" },
         { "Shop.ShopMilk", "MilkShop" }, { "Shop.PotionUP", "PotionPlusAllValues" },
         { "Shop.PotionDown", "PotionMinusAllValues" }, { "Shop.ChickenTrigger", "ChickenShop" },
@@ -28,10 +28,10 @@ public static class Farm
 
     public static void Build()
     {
-        GameObject camera = Add("CameraOne", 0f, 0f, -10f, 1f, typeof(Camera), typeof(GUIFixer), typeof(StartMovement),
+        GameObject camera = Add(MainPrefs.CAMERA_ONE, 0f, 0f, -10f, 1f, typeof(Camera), typeof(GUIFixer), typeof(StartMovement),
             typeof(Main), typeof(NeverDarken));
         camera.tag = "MainCamera";
-        Add("Badge_Images", typeof(AdMobInterstitialAd), typeof(AdMobBannerAd), typeof(iOSLocalNotification), typeof(Badge));
+        Add(MainPrefs.BADGE_IMAGES, typeof(AdMobInterstitialAd), typeof(AdMobBannerAd), typeof(iOSLocalNotification), typeof(Badge));
         Add(Badge.BUTTON_BADGE_1, 1.2f, 2.24f, -6.83f, 0.1f, R, B, typeof(ClickEffectButtonAction));
         Add(Badge.BUTTON_BADGE_2, 1.35f, 2.24f, -6.83f, 0.1f, R, B, typeof(ClickEffectButtonAction));
         Add("Game", typeof(FirstStart), typeof(Tester), typeof(ExitApp), typeof(GoFun), typeof(DrinkAndEat), typeof(VoteForm),
