@@ -57,6 +57,10 @@ public class NeedsTests
         List<float> alarm = Heights("AlarmIcon", 40);
         Assert.True(alarm.Max() > 2.32f && alarm.Min() < 2.22f, "AlarmIcon does not bounce");
         Assert.InRange(alarm.Last(), 2.239f, 2.25f);
+
+        Play.StartWith("int FirstStart 1", "int FoodProgressBar 15");
+        Play.Do("wait 2");
+        Assert.Equal("mT0", Play.Texture("FoodProgressBar"));
     }
 
     [Fact]

@@ -49,6 +49,16 @@ public class WalkTests
             Assert.Equal(50, PlayerPrefs.GetInt("Coins"));
             Assert.Equal(12, PlayerPrefs.GetInt("MilkProgressBar"));
         }
+
+        Play.StartWith("int FirstStart 1");
+        Play.Do("tap Smile", "wait 2");
+        Vector3 star = Play.Get("Star1").transform.position;
+        foreach (float aside in new[] { 0f, 3f, 0f })
+        {
+            Play.Get("Player").transform.position = star + new Vector3(aside, 0f, 0f);
+            Play.Do("wait 1");
+        }
+        Assert.Equal(1, PlayerPrefs.GetInt("BonusStar"));
     }
 
     [Fact]

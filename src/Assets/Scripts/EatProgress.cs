@@ -108,7 +108,7 @@ public class EatProgress : MonoBehaviour {
 			mProgressBar.GetComponent<Renderer> ().material.mainTexture = mT4;
 		}
 
-		if (mEatPrgoress<15) {
+		if (mEatPrgoress<16) {
 			mProgressBar.GetComponent<Renderer> ().material.mainTexture = mT0;
 		}
 		if (Input.GetButtonDown("Fire1")){

@@ -28,6 +28,7 @@ public class StarCount : MonoBehaviour
 			PlayerPrefs.SetInt("BonusStar", PlayerPrefs.GetInt("BonusStar") + 1);
 			PlayerPrefs.Save();
 			base.gameObject.GetComponent<MeshRenderer>().enabled = false;
+			base.gameObject.GetComponent<Collider>().enabled = false;
 			Object.Destroy(base.gameObject, 1.5f);
 		}
 	}
