@@ -58,9 +58,10 @@ public class NeedsTests
         Assert.True(alarm.Max() > 2.32f && alarm.Min() < 2.22f, "AlarmIcon does not bounce");
         Assert.InRange(alarm.Last(), 2.239f, 2.25f);
 
-        Play.StartWith("int FirstStart 1", "int FoodProgressBar 15");
+        Play.StartWith("int FirstStart 1", "int FoodProgressBar 15", "int FunProgressBar 15");
         Play.Do("wait 2");
         Assert.Equal("mT0", Play.Texture("FoodProgressBar"));
+        Assert.Equal("mT0", Play.Texture("FunProgressBar"));
     }
 
     [Fact]

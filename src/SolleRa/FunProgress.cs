@@ -182,7 +182,7 @@ public class FunProgress : MonoBehaviour {
 			mProgressBar.GetComponent<Renderer> ().material.mainTexture = mT4;
 		}
 		
-		if (mFunPrgoress<15) {
+		if (mFunPrgoress<16) {
 			mProgressBar.GetComponent<Renderer> ().material.mainTexture = mT0;
 		}
 		
